@@ -18,7 +18,7 @@ foreach (var frame in args)
     Send("FixedUpdate");
     if (words.Contains("off")) body.velocity += new Vector3(0, -9.81f * Time.deltaTime, 0);
     player.transform.position += body.velocity * Time.deltaTime;
-    foreach (var tag in words[3..].Except(["click", "off"])) Send("OnTriggerEnter", new Collider { tag = tag });
+    foreach (var tag in words[3..]) Send("OnTriggerEnter", new Collider { tag = tag });
     Send("Update");
     Console.WriteLine($"{player.transform.position} {movement.cam.transform.position} {(movement.startText.destroyed ? "" : movement.startText.text)} {movement.timeText.text?.Replace('\n', ' ')}");
 }

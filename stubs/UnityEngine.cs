@@ -35,5 +35,5 @@ public class MonoBehaviour : Component { public static void Destroy(Component co
 public class Rigidbody : Component { public Vector3 velocity; }
 public class Collider { public string tag; public bool CompareTag(string other) => tag == other; }
 public static class Time { public static float time, deltaTime; }
-public static class Debug { public static void Log(object message) => Console.Error.WriteLine(message); }
+public static class Debug { public static void Log(object message) { } }
 public static class Input { public static Vector2 mousePosition; public static bool leftButton; public static bool GetMouseButton(int button) => leftButton; }
