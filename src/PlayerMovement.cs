@@ -8,7 +8,7 @@ public class PlayerMovement : MonoBehaviour
     public float speed;
     private Rigidbody rb;
     private float bestLap = 999999f;
-    private float llct;
+    private float lapStart;
     private bool cs;
     private Vector2 screenMiddle;
 
@@ -32,7 +32,7 @@ public class PlayerMovement : MonoBehaviour
             {
                 transform.position = new Vector3(0, 0, -3);
                 rb.velocity = new Vector3();
-                llct = 0;
+                lapStart = 0;
             }
         }
         else
@@ -58,17 +58,17 @@ public class PlayerMovement : MonoBehaviour
     {
         if (other.CompareTag("StartLine"))
         {
-            if (llct != 0)
+            if (lapStart != 0)
             {
                 float diff = 0;
-                if (bestLap != 999999) diff = Time.time - llct - bestLap;
+                if (bestLap != 999999) diff = Time.time - lapStart - bestLap;
                 string sign = diff.ToString();
                 if (diff == 0) sign = "+0";
                 else if (diff > 0) sign = "+" + sign;
-                if (Time.time - llct < bestLap) bestLap = Time.time - llct;
-                timeText.text = "Last Lap: " + (Time.time - llct).ToString() + "\n" + "Best Lap: " + bestLap.ToString() + "\n" + "Split: " + sign;
+                if (Time.time - lapStart < bestLap) bestLap = Time.time - lapStart;
+                timeText.text = "Last Lap: " + (Time.time - lapStart).ToString() + "\n" + "Best Lap: " + bestLap.ToString() + "\n" + "Split: " + sign;
             }
-            llct = Time.time;
+            lapStart = Time.time;
         }
     }
 
