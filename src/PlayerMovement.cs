@@ -9,7 +9,7 @@ public class PlayerMovement : MonoBehaviour
     private Rigidbody rb;
     private float bestLap = 999999f;
     private float lapStart;
-    private bool cs;
+    private bool started;
     private Vector2 screenMiddle;
 
     public Text timeText;
@@ -22,7 +22,7 @@ public class PlayerMovement : MonoBehaviour
 
     void Update()
     {
-        if (cs)
+        if (started)
         {
             Debug.Log(Input.mousePosition);
             transform.LookAt(new Vector3(Input.mousePosition.x-screenMiddle.x, 0, Input.mousePosition.y-screenMiddle.y) + transform.position);
@@ -40,7 +40,7 @@ public class PlayerMovement : MonoBehaviour
             if (Input.GetMouseButton(0))
             {
                 screenMiddle = Input.mousePosition;
-                cs = true;
+                started = true;
                 Destroy(startText);
             }
         }
@@ -48,7 +48,7 @@ public class PlayerMovement : MonoBehaviour
 
     void FixedUpdate()
     {
-        if (cs)
+        if (started)
         {
             rb.velocity += transform.forward * speed * Time.deltaTime;
         }
